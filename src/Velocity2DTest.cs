@@ -94,8 +94,7 @@ public class Velocity2DTest : MonoBehaviour {
 		//movendo na direção que a tecla Comandos
 		//funciona com velocidade liberada em velocidade > 3.0f acima, com maxvelocity ativado funciona em velocidade baixa.
 		if (vel.velocity.magnitude > 1) {
-			float RAD2DEG = 180 / Mathf.PI;
-			float angle = Mathf.Atan2 (vel.velocity.y, vel.velocity.x) * RAD2DEG;
+			float angle = Mathf.Atan2 (vel.velocity.y, vel.velocity.x) * Mathf.Rad2Deg;
 			transform.localEulerAngles = new Vector3 (0, 0, angle);
 		}
 	}

@@ -101,7 +101,7 @@ namespace UnityEngine {
 		public static float time, deltaTime;
 	}
 	public static class Mathf {
-		public const float PI = (float)Math.PI;
+		public const float Rad2Deg = 180 / (float)Math.PI;
 		public static float Atan2 (float y, float x) => (float)Math.Atan2 (y, x);
 	}
 	//o laço do motor
