@@ -60,7 +60,7 @@ namespace UnityEngine {
 		public Vector3 (float x, float y, float z) {
 			this.x = x; this.y = y; this.z = z;
 		}
-		public float magnitude => (float)Math.Sqrt (x * x + y * y + z * z);
+		public float magnitude => MathF.Sqrt (x * x + y * y + z * z);
 	}
 	public struct Quaternion { }
 	public class Color {
@@ -101,8 +101,8 @@ namespace UnityEngine {
 		public static float time, deltaTime;
 	}
 	public static class Mathf {
-		public const float Rad2Deg = 180 / (float)Math.PI;
-		public static float Atan2 (float y, float x) => (float)Math.Atan2 (y, x);
+		public const float Rad2Deg = 180 / MathF.PI;
+		public static float Atan2 (float y, float x) => MathF.Atan2 (y, x);
 	}
 	//o laço do motor
 	public static class Engine {
